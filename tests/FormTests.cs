@@ -59,6 +59,19 @@ public class FormTests
     }
 
     [Fact]
+    public void GDIexam02_ListDrawsFruitsInTheirColours()
+    {
+        var form = Open("GDIexam02", "GDIexam_02.GDI02");
+        var list = Field<ListBox>(form, "lb");
+        Assert.Equal(DrawMode.OwnerDrawVariable, list.DrawMode);
+        var seen = Colors(list, list.ClientRectangle);
+        Assert.Contains(Color.Red.ToArgb(), seen);
+        Assert.Contains(Color.Violet.ToArgb(), seen);
+        Assert.Contains(Color.Gray.ToArgb(), seen);
+        form.Close();
+    }
+
+    [Fact]
     public void Keytest_KeyAPrintsItsThreeLines()
     {
         var form = Open("Keytest", "Keytest.Keytest");

@@ -78,7 +78,6 @@ namespace GDIexam_02
             }
             // 텍스트 그리기
             g.DrawString(lb.Items[e.Index].ToString(), e.Font, b, e.Bounds, StringFormat.GenericDefault);
-            g.Dispose();
         }
 
         /// <summary>
