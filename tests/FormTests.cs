@@ -72,6 +72,19 @@ public class FormTests
     }
 
     [Fact]
+    public void EllipseExam_ClickDrawsWhiteEllipsesOutlinedBlack()
+    {
+        var form = Open("EllipseExam", "EllipseExam.GDI03");
+        var beside = new Rectangle(70, 10, 100, 100);
+        Assert.DoesNotContain(Color.White.ToArgb(), Colors(form, beside));
+        Field<Button>(form, "btnDraw").PerformClick();
+        var seen = Colors(form, beside);
+        Assert.Contains(Color.White.ToArgb(), seen);
+        Assert.Contains(Color.Black.ToArgb(), seen);
+        form.Close();
+    }
+
+    [Fact]
     public void Keytest_KeyAPrintsItsThreeLines()
     {
         var form = Open("Keytest", "Keytest.Keytest");

@@ -39,6 +39,7 @@ namespace EllipseExam
 				// 50 at i=0, 10049 last.
 				Ellipse(hdc, i + 50, 0, 0, 1024);
 			}
+			g.ReleaseHdc(hdc);
 			g.Dispose();
 		}
 	}
