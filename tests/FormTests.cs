@@ -111,6 +111,11 @@ public class FormTests
         var form = Open("ConsoleApplication1", "ConsoleApplication1.GDI04");
         Assert.Equal(Color.Violet.ToArgb(), Pixel(form, 80, 60));
         Assert.Equal(Color.Red.ToArgb(), Pixel(form, 75, 101));
+        // The Graphics is the paint event's: a Paint subscriber still draws with it.
+        form.Paint += (sender, e) => e.Graphics.FillRectangle(Brushes.Blue, 300, 300, 10, 10);
+        form.Refresh();
+        Pump();
+        Assert.Equal(Color.Blue.ToArgb(), Pixel(form, 305, 305));
         form.Close();
     }
 }

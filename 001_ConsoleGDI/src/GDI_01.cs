@@ -33,7 +33,9 @@ namespace ConsoleGDI_
             // The fill is not repainted: the next Paint (resize, uncover) redraws the form and
             // erases the blue. ClientRectangle covers the whole client area, including the
             // button's region.
-            g.FillRectangle(new SolidBrush(Color.Blue), ClientRectangle);
+            SolidBrush b = new SolidBrush(Color.Blue);
+            g.FillRectangle(b, ClientRectangle);
+            b.Dispose();
             g.Dispose();
         }
     }

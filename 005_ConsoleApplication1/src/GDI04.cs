@@ -36,7 +36,7 @@ namespace ConsoleApplication1
             // stroke.
             g.FillPolygon(b, pnt);
 
-            g.Dispose();
+            p.Dispose();
             base.OnPaint(e);
         }
     }
