@@ -28,8 +28,6 @@ namespace GDIexam_02
             lb.DrawItem += new DrawItemEventHandler(lb_DrawItem);
             lb.MeasureItem += new MeasureItemEventHandler(lb_MeasureItem);
 
-            this.Controls.Add(lb);
-
             // 폼 로드 이벤트 연결
             Load += new EventHandler(GDI02_Load);
 
@@ -37,9 +35,6 @@ namespace GDIexam_02
 
         static void Main(string[] args)
         {
-            // 폼 객체 생성
-            Form f = new Form();
-
             // 실행
             Application.Run(new GDI02());
         }
