@@ -31,9 +31,8 @@ namespace EllipseExam
 		{
 			// Drawn outside Paint, so ellipses vanish when the window repaints.
 			Graphics g = this.CreateGraphics();
-			IntPtr hdc = new IntPtr();
-			hdc = g.GetHdc();
-			for (int i = 0, max = 1500; i < 10000; i++)
+			IntPtr hdc = g.GetHdc();
+			for (int i = 0; i < 10000; i++)
 			{
 				// Each box spans x 0 to i+50 and height 1024, so every ellipse is one pixel wider:
 				// 50 at i=0, 10049 last.
